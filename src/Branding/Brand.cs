@@ -1,0 +1,30 @@
+using System.Diagnostics;
+
+namespace Branding {
+    public class Brand {
+        const string prettyURL = "www.vendor.example";
+        /// <summary>
+        /// The shown name is used for the tooltip, and the full http URL is used for launching.
+        /// </summary>
+        const string URL = "http://"+prettyURL;
+
+        /// <summary>
+        /// Launches the website.
+        /// </summary>
+
+        public static void launchWebsite() {
+            ProcessStartInfo browser = new ProcessStartInfo(URL);
+			// Shell execution lets the system open the URL in the default browser.
+			browser.UseShellExecute = true;
+			Process.Start(browser);
+        }
+        
+        /// <summary>
+        /// Returns the URL description
+        /// </summary>
+
+        public static string URLDescription() {
+            return prettyURL;
+        }
+    }
+}
