@@ -16,7 +16,12 @@ namespace Branding {
             ProcessStartInfo browser = new ProcessStartInfo(URL);
 			// Shell execution lets the system open the URL in the default browser.
 			browser.UseShellExecute = true;
-			Process.Start(browser);
+			try {
+				Process.Start(browser);
+			} catch (System.ComponentModel.Win32Exception) {
+				// Mono cannot shell-start a URL, so the desktop's xdg-open is handed it instead.
+				Process.Start("xdg-open", URL);
+			}
         }
         
         /// <summary>

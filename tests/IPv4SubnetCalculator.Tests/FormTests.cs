@@ -1,8 +1,11 @@
 using System;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
+using Timer = System.Windows.Forms.Timer;
 using Xunit;
 
 namespace IPv4SubnetCalculator.Tests {
@@ -138,6 +141,33 @@ namespace IPv4SubnetCalculator.Tests {
                 Find<Button>(form, "buttonCopy").PerformClick();
                 Assert.Equal(new[] { "192.168.1.64/26", "192.168.1.128/26", "192.168.1.192/26" },
                     Clipboard.GetText().Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries));
+            }
+        }
+
+        [Fact]
+        public void BannerShowsTheVendorAndItsClickHandsTheSiteToXdgOpen() {
+            string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            string handed = Path.Combine(folder, "url");
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(Path.Combine(folder, "xdg-open"), "#!/bin/sh\nprintf %s \"$1\" > " + handed + ".part && mv " + handed + ".part " + handed + "\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(folder, "xdg-open")).WaitForExit();
+            string path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", folder + ":" + path);
+            try {
+                using (FormIPv4SubnetCalculator form = new FormIPv4SubnetCalculator()) {
+                    form.Show();
+                    PictureBox banner = Find<PictureBox>(form, "pictureBoxBanner");
+                    ToolTip toolTip = (ToolTip)typeof(FormIPv4SubnetCalculator).GetField("toolTip", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                    Assert.Equal("www.vendor.example", toolTip.GetToolTip(banner));
+                    Raise(banner, "OnClick", new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0));
+                    for (int wait = 0; wait < 100 && !File.Exists(handed); wait++) {
+                        Thread.Sleep(100);
+                    }
+                    Assert.Equal("http://www.vendor.example", File.ReadAllText(handed));
+                }
+            } finally {
+                Environment.SetEnvironmentVariable("PATH", path);
+                Directory.Delete(folder, true);
             }
         }
 
