@@ -3,9 +3,7 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
-using Timer = System.Windows.Forms.Timer;
 using Xunit;
 
 namespace IPv4SubnetCalculator.Tests {
@@ -16,8 +14,8 @@ namespace IPv4SubnetCalculator.Tests {
         }
 
         // Calls a protected On... or Process... method, as a mouse click or key press does.
-        static object Raise(object target, string method, params object[] args) {
-            return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, args);
+        static void Raise(object target, string method, params object[] args) {
+            target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, args);
         }
 
         static void Calculate(Form form, string network, string netPrefix, string subPrefix) {
@@ -161,7 +159,7 @@ namespace IPv4SubnetCalculator.Tests {
                     Assert.Equal("www.vendor.example", toolTip.GetToolTip(banner));
                     Raise(banner, "OnClick", new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0));
                     for (int wait = 0; wait < 100 && !File.Exists(handed); wait++) {
-                        Thread.Sleep(100);
+                        System.Threading.Thread.Sleep(100);
                     }
                     Assert.Equal("http://www.vendor.example", File.ReadAllText(handed));
                 }
