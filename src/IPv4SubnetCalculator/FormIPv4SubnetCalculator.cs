@@ -232,7 +232,12 @@ namespace IPv4SubnetCalculator {
         private void button1_Click(object sender, EventArgs e)
         {
             // Copies only the selected rows, without the header text, as set by ClipboardCopyMode.
-            Clipboard.SetDataObject(dataGridView1.GetClipboardContent());
+            // With no rows selected there is nothing to copy, and the clipboard stays as it was.
+            DataObject content = dataGridView1.GetClipboardContent();
+            if (content != null)
+            {
+                Clipboard.SetDataObject(content);
+            }
         }
 
         private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)

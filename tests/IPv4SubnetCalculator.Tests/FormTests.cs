@@ -139,6 +139,10 @@ namespace IPv4SubnetCalculator.Tests {
                 Find<Button>(form, "buttonCopy").PerformClick();
                 Assert.Equal(new[] { "192.168.1.64/26", "192.168.1.128/26", "192.168.1.192/26" },
                     Clipboard.GetText().Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries));
+                string copied = Clipboard.GetText();
+                grid.ClearSelection();
+                Find<Button>(form, "buttonCopy").PerformClick();
+                Assert.Equal(copied, Clipboard.GetText());
             }
         }
 
