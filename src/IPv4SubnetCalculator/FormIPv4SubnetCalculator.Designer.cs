@@ -134,7 +134,7 @@ namespace IPv4SubnetCalculator {
             this.buttonCopy.TabIndex = 14;
             this.buttonCopy.Text = "Copy Selected";
             this.buttonCopy.UseVisualStyleBackColor = true;
-            this.buttonCopy.Click += new System.EventHandler(this.button1_Click);
+            this.buttonCopy.Click += new System.EventHandler(this.buttonCopy_Click);
             // 
             // dataGridView1
             // 
@@ -211,7 +211,7 @@ namespace IPv4SubnetCalculator {
             this.buttonCalculate.TabStop = false;
             this.buttonCalculate.Text = "Calculate";
             this.buttonCalculate.UseVisualStyleBackColor = true;
-            this.buttonCalculate.Click += new System.EventHandler(this.buttonConvert_Click);
+            this.buttonCalculate.Click += new System.EventHandler(this.buttonCalculate_Click);
             // 
             // labelNetwork
             // 

@@ -140,7 +140,7 @@ namespace IPv4SubnetCalculator {
             }
 		}
 		
-		private void buttonConvert_Click(object sender, System.EventArgs e) {
+		private void buttonCalculate_Click(object sender, System.EventArgs e) {
 			try {
                 string combo = (string)comboBox1.SelectedItem;
                 combo = combo.TrimStart("/".ToCharArray());
@@ -229,7 +229,7 @@ namespace IPv4SubnetCalculator {
             }
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void buttonCopy_Click(object sender, EventArgs e)
         {
             // Copies only the selected rows, without the header text, as set by ClipboardCopyMode.
             // With no rows selected there is nothing to copy, and the clipboard stays as it was.
