@@ -28,9 +28,9 @@ namespace IPv4SubnetCalculator {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormIPv4SubnetCalculator));
             this.panelMain = new System.Windows.Forms.Panel();
             this.labelSubPrefix = new System.Windows.Forms.Label();
-            this.comboBox2 = new System.Windows.Forms.ComboBox();
+            this.comboBoxSubPrefix = new System.Windows.Forms.ComboBox();
             this.labelNetPrefix = new System.Windows.Forms.Label();
-            this.comboBox1 = new System.Windows.Forms.ComboBox();
+            this.comboBoxNetPrefix = new System.Windows.Forms.ComboBox();
             this.panelOutput = new System.Windows.Forms.Panel();
             this.panelCustom = new System.Windows.Forms.Panel();
             this.buttonCopy = new System.Windows.Forms.Button();
@@ -53,9 +53,9 @@ namespace IPv4SubnetCalculator {
             // panelMain
             // 
             this.panelMain.Controls.Add(this.labelSubPrefix);
-            this.panelMain.Controls.Add(this.comboBox2);
+            this.panelMain.Controls.Add(this.comboBoxSubPrefix);
             this.panelMain.Controls.Add(this.labelNetPrefix);
-            this.panelMain.Controls.Add(this.comboBox1);
+            this.panelMain.Controls.Add(this.comboBoxNetPrefix);
             this.panelMain.Controls.Add(this.panelOutput);
             this.panelMain.Controls.Add(this.textBoxUserInput);
             this.panelMain.Controls.Add(this.buttonClose);
@@ -76,14 +76,14 @@ namespace IPv4SubnetCalculator {
             this.labelSubPrefix.TabIndex = 13;
             this.labelSubPrefix.Text = "Subnet Prefix:";
             // 
-            // comboBox2
+            // comboBoxSubPrefix
             // 
-            this.comboBox2.FormattingEnabled = true;
-            this.comboBox2.Location = new System.Drawing.Point(291, 36);
-            this.comboBox2.Name = "comboBox2";
-            this.comboBox2.Size = new System.Drawing.Size(58, 21);
-            this.comboBox2.TabIndex = 12;
-            this.comboBox2.SelectedIndexChanged += new System.EventHandler(this.comboBox2_SelectedIndexChanged);
+            this.comboBoxSubPrefix.FormattingEnabled = true;
+            this.comboBoxSubPrefix.Location = new System.Drawing.Point(291, 36);
+            this.comboBoxSubPrefix.Name = "comboBoxSubPrefix";
+            this.comboBoxSubPrefix.Size = new System.Drawing.Size(58, 21);
+            this.comboBoxSubPrefix.TabIndex = 12;
+            this.comboBoxSubPrefix.SelectedIndexChanged += new System.EventHandler(this.comboBoxSubPrefix_SelectedIndexChanged);
             // 
             // labelNetPrefix
             // 
@@ -94,14 +94,14 @@ namespace IPv4SubnetCalculator {
             this.labelNetPrefix.TabIndex = 11;
             this.labelNetPrefix.Text = "Network Prefix:";
             // 
-            // comboBox1
+            // comboBoxNetPrefix
             // 
-            this.comboBox1.FormattingEnabled = true;
-            this.comboBox1.Location = new System.Drawing.Point(147, 36);
-            this.comboBox1.Name = "comboBox1";
-            this.comboBox1.Size = new System.Drawing.Size(58, 21);
-            this.comboBox1.TabIndex = 10;
-            this.comboBox1.SelectedIndexChanged += new System.EventHandler(this.comboBox1_SelectedIndexChanged);
+            this.comboBoxNetPrefix.FormattingEnabled = true;
+            this.comboBoxNetPrefix.Location = new System.Drawing.Point(147, 36);
+            this.comboBoxNetPrefix.Name = "comboBoxNetPrefix";
+            this.comboBoxNetPrefix.Size = new System.Drawing.Size(58, 21);
+            this.comboBoxNetPrefix.TabIndex = 10;
+            this.comboBoxNetPrefix.SelectedIndexChanged += new System.EventHandler(this.comboBoxNetPrefix_SelectedIndexChanged);
             // 
             // panelOutput
             // 

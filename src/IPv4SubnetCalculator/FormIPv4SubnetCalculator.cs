@@ -24,9 +24,9 @@ namespace IPv4SubnetCalculator {
         private Panel panelCustom;
         private Button buttonCopy;
         private Label labelSubPrefix;
-        private ComboBox comboBox2;
+        private ComboBox comboBoxSubPrefix;
         private Label labelNetPrefix;
-        private ComboBox comboBox1;
+        private ComboBox comboBoxNetPrefix;
         #endregion
 
 
@@ -64,9 +64,9 @@ namespace IPv4SubnetCalculator {
             {
                 tmp[i - 1] = "/" + i.ToString();
             }
-            comboBox1.DataSource = tmp;
+            comboBoxNetPrefix.DataSource = tmp;
             // Index 31 is "/32", because entry i holds "/" + (i + 1).
-            comboBox1.SelectedIndex = 31; // so display /32 on startup
+            comboBoxNetPrefix.SelectedIndex = 31; // so display /32 on startup
             // Fills the second list to match the first; selecting an index may already have raised
             // SelectedIndexChanged.
             updateSubnetPrefix();
@@ -80,7 +80,7 @@ namespace IPv4SubnetCalculator {
         // called at app start, or new selection in the first combobox
         void updateSubnetPrefix()
         {
-            string combo = (string)comboBox1.Items[comboBox1.SelectedIndex];
+            string combo = (string)comboBoxNetPrefix.Items[comboBoxNetPrefix.SelectedIndex];
             combo = combo.TrimStart("/".ToCharArray());
             int prefix = Convert.ToInt32(combo);
 
@@ -93,18 +93,18 @@ namespace IPv4SubnetCalculator {
             {
                 tmp[i] = "/" + (32 - i).ToString();
             }
-            comboBox2.DataSource = tmp;
+            comboBoxSubPrefix.DataSource = tmp;
             
 
             try
             {
                 // subprefix == 30 --> select /30 from second combobox, 33 - 30 - 1) = 2
-                comboBox2.SelectedIndex = 32 - subprefix; 
+                comboBoxSubPrefix.SelectedIndex = 32 - subprefix; 
             }
             catch (ArgumentOutOfRangeException)
             {
                 // subprefix no longer in range: select the first entry (/32) of the second combobox
-                comboBox2.SelectedIndex = 0;
+                comboBoxSubPrefix.SelectedIndex = 0;
             }
         }
 
@@ -142,13 +142,13 @@ namespace IPv4SubnetCalculator {
 		
 		private void buttonCalculate_Click(object sender, System.EventArgs e) {
 			try {
-                string combo = (string)comboBox1.SelectedItem;
+                string combo = (string)comboBoxNetPrefix.SelectedItem;
                 combo = combo.TrimStart("/".ToCharArray());
                 
 				subnet = new Subnet(Address.Parse(textBoxUserInput.Text), Convert.ToInt32(combo));
 
 
-                combo = (string)comboBox2.SelectedItem;
+                combo = (string)comboBoxSubPrefix.SelectedItem;
                 combo = combo.TrimStart("/".ToCharArray());
                 subprefix = Convert.ToInt32(combo);
 
@@ -240,13 +240,13 @@ namespace IPv4SubnetCalculator {
             }
         }
 
-        private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
+        private void comboBoxNetPrefix_SelectedIndexChanged(object sender, EventArgs e)
         {
             reset();
             updateSubnetPrefix();
         }
 
-        private void comboBox2_SelectedIndexChanged(object sender, EventArgs e)
+        private void comboBoxSubPrefix_SelectedIndexChanged(object sender, EventArgs e)
         {
             reset();
         }

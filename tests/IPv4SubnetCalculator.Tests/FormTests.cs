@@ -20,8 +20,8 @@ namespace IPv4SubnetCalculator.Tests {
 
         static void Calculate(Form form, string network, string netPrefix, string subPrefix) {
             Find<TextBox>(form, "textBoxUserInput").Text = network;
-            Find<ComboBox>(form, "comboBox1").SelectedItem = netPrefix;
-            Find<ComboBox>(form, "comboBox2").SelectedItem = subPrefix;
+            Find<ComboBox>(form, "comboBoxNetPrefix").SelectedItem = netPrefix;
+            Find<ComboBox>(form, "comboBoxSubPrefix").SelectedItem = subPrefix;
             Find<Button>(form, "buttonCalculate").PerformClick();
         }
 
@@ -53,8 +53,8 @@ namespace IPv4SubnetCalculator.Tests {
             RunMain(form => {
                 title = form.Text;
                 banner = Find<PictureBox>(form, "pictureBoxBanner").Image.Size;
-                netPrefix = (string)Find<ComboBox>(form, "comboBox1").SelectedItem;
-                subPrefix = (string)Find<ComboBox>(form, "comboBox2").SelectedItem;
+                netPrefix = (string)Find<ComboBox>(form, "comboBoxNetPrefix").SelectedItem;
+                subPrefix = (string)Find<ComboBox>(form, "comboBoxSubPrefix").SelectedItem;
             });
             Assert.Equal("IPv4 Subnet Calculator", title);
             Assert.Equal(new Size(465, 135), banner);
@@ -82,8 +82,8 @@ namespace IPv4SubnetCalculator.Tests {
         public void NetworkPrefixRefillsTheSubnetPrefixesAndKeepsTheLastOneInRange() {
             using (FormIPv4SubnetCalculator form = new FormIPv4SubnetCalculator()) {
                 form.Show();
-                ComboBox netPrefix = Find<ComboBox>(form, "comboBox1");
-                ComboBox subPrefix = Find<ComboBox>(form, "comboBox2");
+                ComboBox netPrefix = Find<ComboBox>(form, "comboBoxNetPrefix");
+                ComboBox subPrefix = Find<ComboBox>(form, "comboBoxSubPrefix");
                 netPrefix.SelectedItem = "/24";
                 Assert.Equal(new[] { "/32", "/31", "/30", "/29", "/28", "/27", "/26", "/25", "/24" }, subPrefix.Items.Cast<string>());
                 Assert.Equal("/32", subPrefix.SelectedItem);
