@@ -34,7 +34,7 @@ namespace IPv4SubnetCalculator {
             this.panelOutput = new System.Windows.Forms.Panel();
             this.panelCustom = new System.Windows.Forms.Panel();
             this.buttonCopy = new System.Windows.Forms.Button();
-            this.dataGridView1 = new System.Windows.Forms.DataGridView();
+            this.dataGridViewSubnets = new System.Windows.Forms.DataGridView();
             this.textBoxSubnetLength = new System.Windows.Forms.TextBox();
             this.labelSubnetLength = new System.Windows.Forms.Label();
             this.textBoxUserInput = new System.Windows.Forms.TextBox();
@@ -46,7 +46,7 @@ namespace IPv4SubnetCalculator {
             this.panelMain.SuspendLayout();
             this.panelOutput.SuspendLayout();
             this.panelCustom.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dataGridViewSubnets)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBoxBanner)).BeginInit();
             this.SuspendLayout();
             // 
@@ -118,7 +118,7 @@ namespace IPv4SubnetCalculator {
             // panelCustom
             // 
             this.panelCustom.Controls.Add(this.buttonCopy);
-            this.panelCustom.Controls.Add(this.dataGridView1);
+            this.panelCustom.Controls.Add(this.dataGridViewSubnets);
             this.panelCustom.Location = new System.Drawing.Point(0, 35);
             this.panelCustom.Margin = new System.Windows.Forms.Padding(0);
             this.panelCustom.Name = "panelCustom";
@@ -136,29 +136,29 @@ namespace IPv4SubnetCalculator {
             this.buttonCopy.UseVisualStyleBackColor = true;
             this.buttonCopy.Click += new System.EventHandler(this.buttonCopy_Click);
             // 
-            // dataGridView1
+            // dataGridViewSubnets
             // 
-            this.dataGridView1.AllowUserToAddRows = false;
-            this.dataGridView1.AllowUserToDeleteRows = false;
-            this.dataGridView1.AllowUserToResizeColumns = false;
-            this.dataGridView1.AllowUserToResizeRows = false;
-            this.dataGridView1.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
-            this.dataGridView1.BackgroundColor = System.Drawing.SystemColors.ControlLight;
-            this.dataGridView1.ClipboardCopyMode = System.Windows.Forms.DataGridViewClipboardCopyMode.EnableWithoutHeaderText;
-            this.dataGridView1.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.dataGridView1.Location = new System.Drawing.Point(7, 7);
-            this.dataGridView1.Name = "dataGridView1";
-            this.dataGridView1.ReadOnly = true;
-            this.dataGridView1.RowHeadersVisible = false;
+            this.dataGridViewSubnets.AllowUserToAddRows = false;
+            this.dataGridViewSubnets.AllowUserToDeleteRows = false;
+            this.dataGridViewSubnets.AllowUserToResizeColumns = false;
+            this.dataGridViewSubnets.AllowUserToResizeRows = false;
+            this.dataGridViewSubnets.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
+            this.dataGridViewSubnets.BackgroundColor = System.Drawing.SystemColors.ControlLight;
+            this.dataGridViewSubnets.ClipboardCopyMode = System.Windows.Forms.DataGridViewClipboardCopyMode.EnableWithoutHeaderText;
+            this.dataGridViewSubnets.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dataGridViewSubnets.Location = new System.Drawing.Point(7, 7);
+            this.dataGridViewSubnets.Name = "dataGridViewSubnets";
+            this.dataGridViewSubnets.ReadOnly = true;
+            this.dataGridViewSubnets.RowHeadersVisible = false;
             dataGridViewCellStyle1.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
-            this.dataGridView1.RowsDefaultCellStyle = dataGridViewCellStyle1;
-            this.dataGridView1.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
-            this.dataGridView1.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.dataGridView1.ShowEditingIcon = false;
-            this.dataGridView1.Size = new System.Drawing.Size(450, 220);
-            this.dataGridView1.TabIndex = 13;
-            this.dataGridView1.VirtualMode = true;
-            this.dataGridView1.ColumnHeaderMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dataGridView1_ColumnHeaderMouseClick);
+            this.dataGridViewSubnets.RowsDefaultCellStyle = dataGridViewCellStyle1;
+            this.dataGridViewSubnets.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
+            this.dataGridViewSubnets.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.dataGridViewSubnets.ShowEditingIcon = false;
+            this.dataGridViewSubnets.Size = new System.Drawing.Size(450, 220);
+            this.dataGridViewSubnets.TabIndex = 13;
+            this.dataGridViewSubnets.VirtualMode = true;
+            this.dataGridViewSubnets.ColumnHeaderMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dataGridViewSubnets_ColumnHeaderMouseClick);
             // 
             // textBoxSubnetLength
             // 
@@ -262,7 +262,7 @@ namespace IPv4SubnetCalculator {
             this.panelOutput.PerformLayout();
             this.panelCustom.ResumeLayout(false);
             this.panelCustom.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dataGridViewSubnets)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBoxBanner)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();

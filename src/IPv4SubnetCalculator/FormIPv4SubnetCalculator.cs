@@ -20,7 +20,7 @@ namespace IPv4SubnetCalculator {
         private Panel panelOutput;
         private TextBox textBoxSubnetLength;
         private Label labelSubnetLength;
-        private DataGridView dataGridView1;
+        private DataGridView dataGridViewSubnets;
         private Panel panelCustom;
         private Button buttonCopy;
         private Label labelSubPrefix;
@@ -52,8 +52,8 @@ namespace IPv4SubnetCalculator {
 
 			InitializeComponent();
 
-            dataGridView1.Columns.Add("Address", "Address");
-            dataGridView1.Columns[0].SortMode = DataGridViewColumnSortMode.NotSortable;
+            dataGridViewSubnets.Columns.Add("Address", "Address");
+            dataGridViewSubnets.Columns[0].SortMode = DataGridViewColumnSortMode.NotSortable;
 
 
 
@@ -124,13 +124,13 @@ namespace IPv4SubnetCalculator {
 			panelOutput.Enabled = false;
             // Removing the handler before adding it keeps it from being attached twice across
             // repeated resets.
-            dataGridView1.CellValueNeeded -= new DataGridViewCellValueEventHandler(dataGridView1_CellValueNeeded_None);
-            dataGridView1.CellValueNeeded += new DataGridViewCellValueEventHandler(dataGridView1_CellValueNeeded_None);
+            dataGridViewSubnets.CellValueNeeded -= new DataGridViewCellValueEventHandler(dataGridViewSubnets_CellValueNeeded_None);
+            dataGridViewSubnets.CellValueNeeded += new DataGridViewCellValueEventHandler(dataGridViewSubnets_CellValueNeeded_None);
             // In virtual mode the grid asks for cell values by row, so zero rows clears what is
             // shown.
-            dataGridView1.RowCount = 0;
+            dataGridViewSubnets.RowCount = 0;
 		    len = 0; 
-            dataGridView1.Refresh();
+            dataGridViewSubnets.Refresh();
             textBoxSubnetLength.Text = "";
 
             textBoxUserInput.ForeColor = System.Drawing.Color.Black;
@@ -170,9 +170,9 @@ namespace IPv4SubnetCalculator {
 					// generated.
 					if( len > 65536 ) {
 						panelCustom.Enabled = false;
-						dataGridView1.CellValueNeeded -= new DataGridViewCellValueEventHandler(dataGridView1_CellValueNeeded_Disabled);
-						dataGridView1.CellValueNeeded += new DataGridViewCellValueEventHandler(dataGridView1_CellValueNeeded_Disabled);
-						dataGridView1.RowCount = 1;
+						dataGridViewSubnets.CellValueNeeded -= new DataGridViewCellValueEventHandler(dataGridViewSubnets_CellValueNeeded_Disabled);
+						dataGridViewSubnets.CellValueNeeded += new DataGridViewCellValueEventHandler(dataGridViewSubnets_CellValueNeeded_Disabled);
+						dataGridViewSubnets.RowCount = 1;
 					} else {
 						data = new string[len];
 						uint i = 0;
@@ -183,15 +183,15 @@ namespace IPv4SubnetCalculator {
                             data[i] = next.ToString();
                         } while (++i < len && IPv4.Subnet.Next(next.Address, subnet.Prefix, subprefix) != 0);
 
-						dataGridView1.CellValueNeeded -= new DataGridViewCellValueEventHandler(dataGridView1_CellValueNeeded);
-						dataGridView1.CellValueNeeded += new DataGridViewCellValueEventHandler(dataGridView1_CellValueNeeded);
+						dataGridViewSubnets.CellValueNeeded -= new DataGridViewCellValueEventHandler(dataGridViewSubnets_CellValueNeeded);
+						dataGridViewSubnets.CellValueNeeded += new DataGridViewCellValueEventHandler(dataGridViewSubnets_CellValueNeeded);
 						// The row count must be set after the data handler is attached, because
 						// the grid pulls values through that handler.
-						dataGridView1.RowCount = (int)len;
-					    dataGridView1.SelectAll();
+						dataGridViewSubnets.RowCount = (int)len;
+					    dataGridViewSubnets.SelectAll();
 						panelCustom.Enabled = true;
 					}
-					dataGridView1.Refresh();
+					dataGridViewSubnets.Refresh();
 					panelOutput.Enabled = true;
 				    panelOutput.Focus();
 			} catch( Exception ex) {
@@ -201,31 +201,31 @@ namespace IPv4SubnetCalculator {
 			}
 		}
 		
-		private void dataGridView1_CellValueNeeded(object sender, System.Windows.Forms.DataGridViewCellValueEventArgs e) {
+		private void dataGridViewSubnets_CellValueNeeded(object sender, System.Windows.Forms.DataGridViewCellValueEventArgs e) {
 			// data holds exactly len entries, and RowCount equals len, so RowIndex stays in range.
 			e.Value = data[e.RowIndex];
 		}
 		
 		
-		private void dataGridView1_CellValueNeeded_None(object sender, System.Windows.Forms.DataGridViewCellValueEventArgs e) {
+		private void dataGridViewSubnets_CellValueNeeded_None(object sender, System.Windows.Forms.DataGridViewCellValueEventArgs e) {
 			e.Value = "";
 		}
 		
 		
-		private void dataGridView1_CellValueNeeded_Disabled(object sender, DataGridViewCellValueEventArgs e) {
+		private void dataGridViewSubnets_CellValueNeeded_Disabled(object sender, DataGridViewCellValueEventArgs e) {
 			e.Value = "Range too large to display";
 		}
 
-        private void dataGridView1_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
+        private void dataGridViewSubnets_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             // Clicking the header toggles between selecting every row and selecting none.
-            if (dataGridView1.SelectedRows.Count == dataGridView1.RowCount)
+            if (dataGridViewSubnets.SelectedRows.Count == dataGridViewSubnets.RowCount)
             {
-                dataGridView1.ClearSelection();
+                dataGridViewSubnets.ClearSelection();
             }
             else
             {
-                dataGridView1.SelectAll();
+                dataGridViewSubnets.SelectAll();
             }
         }
 
@@ -233,7 +233,7 @@ namespace IPv4SubnetCalculator {
         {
             // Copies only the selected rows, without the header text, as set by ClipboardCopyMode.
             // With no rows selected there is nothing to copy, and the clipboard stays as it was.
-            DataObject content = dataGridView1.GetClipboardContent();
+            DataObject content = dataGridViewSubnets.GetClipboardContent();
             if (content != null)
             {
                 Clipboard.SetDataObject(content);

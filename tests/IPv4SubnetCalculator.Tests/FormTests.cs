@@ -71,7 +71,7 @@ namespace IPv4SubnetCalculator.Tests {
                 input.Text = "192.168.1.77x";
                 Assert.Equal(Color.Red, input.ForeColor);
                 Assert.Equal("", Find<TextBox>(form, "textBoxSubnetLength").Text);
-                Assert.Equal(0, Find<DataGridView>(form, "dataGridView1").RowCount);
+                Assert.Equal(0, Find<DataGridView>(form, "dataGridViewSubnets").RowCount);
                 Assert.False(Find<Panel>(form, "panelOutput").Enabled);
                 input.Text = "192.168.1.77";
                 Assert.Equal(Color.Black, input.ForeColor);
@@ -99,7 +99,7 @@ namespace IPv4SubnetCalculator.Tests {
         public void CalculateListsEverySubnetOrOnePlaceholderRowAboveTheLimit() {
             using (FormIPv4SubnetCalculator form = new FormIPv4SubnetCalculator()) {
                 form.Show();
-                DataGridView grid = Find<DataGridView>(form, "dataGridView1");
+                DataGridView grid = Find<DataGridView>(form, "dataGridViewSubnets");
                 TextBox length = Find<TextBox>(form, "textBoxSubnetLength");
                 Calculate(form, "192.168.1.77", "/24", "/26");
                 Assert.Equal("4", length.Text);
@@ -118,7 +118,7 @@ namespace IPv4SubnetCalculator.Tests {
         public void AddressHeaderClickTogglesBetweenAllRowsAndNone() {
             using (FormIPv4SubnetCalculator form = new FormIPv4SubnetCalculator()) {
                 form.Show();
-                DataGridView grid = Find<DataGridView>(form, "dataGridView1");
+                DataGridView grid = Find<DataGridView>(form, "dataGridViewSubnets");
                 Calculate(form, "192.168.1.77", "/24", "/26");
                 DataGridViewCellMouseEventArgs click = new DataGridViewCellMouseEventArgs(0, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
                 Raise(grid, "OnColumnHeaderMouseClick", click);
@@ -133,7 +133,7 @@ namespace IPv4SubnetCalculator.Tests {
         public void CopySelectedPutsTheSelectedRowsOnTheClipboard() {
             using (FormIPv4SubnetCalculator form = new FormIPv4SubnetCalculator()) {
                 form.Show();
-                DataGridView grid = Find<DataGridView>(form, "dataGridView1");
+                DataGridView grid = Find<DataGridView>(form, "dataGridViewSubnets");
                 Calculate(form, "192.168.1.77", "/24", "/26");
                 grid.Rows[0].Selected = false;
                 Find<Button>(form, "buttonCopy").PerformClick();
