@@ -97,7 +97,7 @@ namespace IPv4 {
         public uint ToUint {
 			get{
 				uint bytes = 0;
-                System.Console.WriteLine((Int32)this.Raw[0]);
+                System.Console.WriteLine(this.Raw[0]);
 				bytes += ((uint)this.Raw[0])<<24;
 				bytes += ((uint)this.Raw[1])<<16;
 				bytes += ((uint)this.Raw[2])<<8;
@@ -254,14 +254,12 @@ namespace IPv4 {
 		/// <param name="bit">bit position to check (0..7)</param>
 		/// <returns>Returns 1 if bit is set high, 0 if it is low.</returns>
 		public static int BitIsSet(byte b, int bit) {
-			byte result;
 			if( bit > 7 ) {
 				return 0;
 			}
-			// The inner byte cast drops bits shifted above bit 7, so only the chosen bit is left
-			// after the right shift. For b=0x40 and bit 1: 0x80 >> 7 = 1.
-			result = (byte)((byte)(b << bit) >> 7);
-			return result;
+			// The byte cast drops bits shifted above bit 7, so only the chosen bit is left after
+			// the right shift. For b=0x40 and bit 1: 0x80 >> 7 = 1.
+			return (byte)(b << bit) >> 7;
 		}
 		
 		/// <summary>
@@ -389,7 +387,7 @@ namespace IPv4 {
             // If the bit is already set, the carry moves first to the next higher bit and this bit
             // is cleared afterwards. Example for /24 split into /26: .0 → .64 → .128 → .192, then
             // the carry reaches bit 24 and 0 is returned.
-            if ((int)Address.BitIsSet(Addr.Raw[byteInd], bitInd) != 0)
+            if (Address.BitIsSet(Addr.Raw[byteInd], bitInd) != 0)
             {
                 // On the return of 0, this level's bit stays set, so the address keeps its last
                 // value.

@@ -34,7 +34,7 @@ namespace IPv4SubnetCalculator {
         {
             try
             {
-                Address x = Address.Parse(textBoxUserInput.Text);
+                Address.Parse(textBoxUserInput.Text);
             }
             catch
             {
